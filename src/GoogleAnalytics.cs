@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GoogleAnalytics : MonoBehaviour {
+	public static void LogScreen(string title){
+
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class L4S9N2 : ParentSecond {
+
+    // Use this for initialization
+    void Start() {
+        base.Start();
+        Vector3[] path = {
+            new Vector3(-2, 4.5f, 0),
+            new Vector3(-2, -4.52f, 0)
+        };
+        transform.position = path[0];
+        iTween.MoveTo(gameObject, iTween.Hash("path", path, "time", 10, "easetype", iTween.EaseType.linear));
+    }
+
+    // Update is called once per frame
+    void Update() {
+        base.Update();
+    }
+}

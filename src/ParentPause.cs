@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class ParentPause : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		BtnPlay.bannerView.Show();
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -21,11 +21,11 @@ public class ParentSecond : MonoBehaviour {
 
 	public void Awake(){
 		SprRend =  GetComponent<SpriteRenderer>();
+		gameObject.AddComponent<BoxCollider2D>();
 	}
 	// Use this for initialization
 	protected void Start () {
 		beginPos = transform.position;
-		gameObject.AddComponent<BoxCollider2D>();
 		bound = gameObject.GetComponent<SpriteRenderer>().sprite.bounds;
 		blood = 1;
 		initSprite();

@@ -30,7 +30,7 @@ public class Resume : BtnParent {
 			{
 				if(Time.timeScale==0)
 			    {
-			        Time.timeScale=1;
+			        Time.timeScale=VariableStatic.TimeScale;
 					BtnPlay.bannerView.Hide();
 				    btnPause.GetComponent<SpriteRenderer>().enabled=true;
 					for(int i=0;i<Enemy.Length;i++)
@@ -55,7 +55,7 @@ public class Resume : BtnParent {
 	{
 		base.OnMouseUp();
 		BtnPlay.bannerView.Hide();
-		    Time.timeScale=1;
+		    Time.timeScale=VariableStatic.TimeScale;
 		    btnPause.GetComponent<SpriteRenderer>().enabled=true;
 		for(int i=0;i<Enemy.Length;i++)
 		 {

@@ -89,6 +89,10 @@ public class GamePlayTests : GameTest {
 		Assert.Contains("4 L4S9Bu1(Clone)", seen);
 		Assert.Equal(1, SceneGame.LEVEL);
 		Assert.Equal(1.2f, Time.timeScale);
+		Click(Find("BtnPause"));
+		Engine.Frame();
+		Click(Find("Resume"));
+		Assert.Equal(1.2f, Time.timeScale);
 	}
 
 	[Fact]
@@ -152,7 +156,7 @@ public class GamePlayTests : GameTest {
 
 	[Fact]
 	public void PauseByClickEscapeOrBackgroundAndEscapeAtGameOverGoesToMenu() {
-		Engine.Run(0.5f);
+		Engine.Run(59 * Engine.FrameStep); // the click pauses in the frame that the second bug appears
 		foreach (System.Action pause in new System.Action[] { () => Click(Find("BtnPause")), Escape, () => { Engine.Background(); Engine.Frame(); } }) {
 			pause();
 			Engine.Frame();

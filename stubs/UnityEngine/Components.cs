@@ -31,7 +31,7 @@ namespace UnityEngine {
 
 	public class Camera : Component {
 		public float aspect = (float)Screen.width / Screen.height;
-		public float orthographicSize = 5;
+		internal float orthographicSize = 5;
 
 		public static Camera main => GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>();
 

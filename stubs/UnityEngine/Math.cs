@@ -15,7 +15,6 @@ namespace UnityEngine {
 
 		public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
 		public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
-		public override string ToString() => "(" + x + ", " + y + ")";
 	}
 
 	public struct Vector3 {
@@ -39,11 +38,11 @@ namespace UnityEngine {
 		public static bool operator !=(Vector3 a, Vector3 b) => !(a == b);
 		public override bool Equals(object other) => other is Vector3 v && this == v;
 		public override int GetHashCode() => HashCode.Combine(x, y, z);
-		public override string ToString() => "(" + x + ", " + y + ", " + z + ")";
 	}
 
 	public struct Quaternion {
-		public float x, y, z, w;
+		public float z;
+		internal float x, y, w;
 		public static readonly Quaternion identity = new Quaternion { w = 1 };
 
 		public static Quaternion AngleAxis(float angle, Vector3 axis) {
@@ -62,24 +61,16 @@ namespace UnityEngine {
 		}
 	}
 
+	/// <summary>Where a label would be drawn: no renderer here draws it.</summary>
 	public struct Rect {
-		public float x, y, width, height;
-
 		public Rect(float x, float y, float width, float height) {
-			this.x = x;
-			this.y = y;
-			this.width = width;
-			this.height = height;
 		}
 	}
 
 	/// <summary>Only carried to GUI.matrix: no renderer here applies it.</summary>
 	public struct Matrix4x4 {
-		public Vector3 position, scale;
-		public Quaternion rotation;
-
 		public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s) {
-			return new Matrix4x4 { position = pos, rotation = q, scale = s };
+			return new Matrix4x4();
 		}
 	}
 

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -27,7 +29,8 @@ public class ChangeBgTests : GameTest {
 	[Fact]
 	public void SwipeNeedsMoreThan20PixelsAndWrapsBothWays() {
 		Swipe(300, 280);
-		Swipe(280, 300);
+		Assert.Equal(0, ChangeBg.frameBg);
+		Swipe(300, 320);
 		Assert.Equal(0, ChangeBg.frameBg);
 		Swipe(279, 300);
 		Assert.Equal(6, ChangeBg.frameBg);
@@ -57,7 +60,15 @@ public class ChangeBgTests : GameTest {
 		Assert.Equal(1, PlayerPrefs.GetInt("randomBg", 0));
 		Assert.Equal(0, ChangeBg.frameBg);
 		Play();
-		Assert.InRange(ChangeBg.frameBg, 0, 6);
-		Assert.Equal("Background_0" + ChangeBg.frameBg, SpriteOf("BgGamePlay"));
+		HashSet<int> picked = new HashSet<int>();
+		for (int game = 0; game < 20; game++) {
+			Assert.Equal("Background_0" + ChangeBg.frameBg, SpriteOf("BgGamePlay"));
+			picked.Add(ChangeBg.frameBg);
+			Engine.LoadLevel("GamePlay");
+			Engine.Frame();
+		}
+		Assert.InRange(picked.Count, 2, 7);
+		Assert.InRange(picked.Min(), 0, 6);
+		Assert.InRange(picked.Max(), 0, 6);
 	}
 }

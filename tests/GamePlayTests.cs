@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -9,17 +10,6 @@ public class GamePlayTests : GameTest {
 
 	static GameObject LowestBug() {
 		return Tagged("Enemy").OrderBy(o => o.transform.position.y).First();
-	}
-
-	static void WaitForGameOver() {
-		for (int i = 0; i < 1200 && Find("GameOver(Clone)") == null; i++) {
-			Engine.Frame();
-		}
-		Engine.Frame();
-	}
-
-	static GameObject Butterfly() {
-		return (GameObject)Object.Instantiate(Find("SceneGame").GetComponent<SceneGame>().L1Buom);
 	}
 
 	[Fact]
@@ -41,7 +31,7 @@ public class GamePlayTests : GameTest {
 		Assert.Equal(1, PlayerPrefs.GetInt("highScoreA", 0));
 		Assert.True(Playing("SoundKill1") || Playing("SoundKill2"));
 		Assert.Contains(Engine.Objects, o => o.name.StartsWith("EnemyDie"));
-		Assert.Null(Find(first.name) == first ? first : null);
+		Assert.DoesNotContain(first, Engine.Objects);
 		Touch(second.transform.position);
 		Engine.Frame();
 		Assert.Equal(2, Score.score);
@@ -73,7 +63,7 @@ public class GamePlayTests : GameTest {
 
 	[Fact]
 	public void LevelsRunOneToFourThenBackToOneFaster() {
-		var seen = new System.Collections.Generic.HashSet<string>();
+		HashSet<string> seen = new HashSet<string>();
 		Fight(500, () => {
 			foreach (GameObject o in Engine.Objects) {
 				seen.Add(SceneGame.LEVEL + " " + o.name);
@@ -110,7 +100,8 @@ public class GamePlayTests : GameTest {
 
 	[Fact]
 	public void TappedButterflyEndsTheGame() {
-		Click(Butterfly());
+		Spawn(game => game.L1Buom);
+		Click(Spawn(game => game.L1Buom));
 		Engine.Frame();
 		Assert.True(VariableStatic.gameOver);
 		Assert.NotNull(Find("GameOver(Clone)"));
@@ -164,9 +155,9 @@ public class GamePlayTests : GameTest {
 			Assert.NotNull(Find("ParentPause(Clone)"));
 			Assert.False(Find("BtnPause").GetComponent<SpriteRenderer>().enabled);
 			Assert.True(CollidersOff("Enemy"));
+			Assert.EndsWith("[ad] banner shown", Printed());
 			Click(Find("Resume"));
 		}
-		Assert.Equal(3, output.ToString().Split("[ad] banner shown").Length - 2);
 		WaitForGameOver();
 		Escape();
 		Assert.Equal("Menu", Engine.Scene);

@@ -65,6 +65,17 @@ public abstract class GameTest : IDisposable {
 		Engine.Frame();
 	}
 
+	protected static GameObject Spawn(Func<SceneGame, GameObject> prefab) {
+		return (GameObject)UnityEngine.Object.Instantiate(prefab(Find("SceneGame").GetComponent<SceneGame>()));
+	}
+
+	protected static void WaitForGameOver() {
+		for (int i = 0; i < 1200 && Find("GameOver(Clone)") == null; i++) {
+			Engine.Frame();
+		}
+		Engine.Frame();
+	}
+
 	protected static bool Playing(string name) {
 		return Find(name).GetComponent<AudioSource>().isPlaying;
 	}

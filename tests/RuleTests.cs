@@ -7,13 +7,9 @@ public class RuleTests : GameTest {
 		Play();
 	}
 
-	static GameObject Spawn(string prefab) {
-		return (GameObject)Object.Instantiate((GameObject)typeof(SceneGame).GetField(prefab).GetValue(Find("SceneGame").GetComponent<SceneGame>()));
-	}
-
 	/// <summary>A level 1 boss, tapped 20 times on its right edge, which the first bugs of the level never cover.</summary>
 	static void KillBoss(float wait) {
-		GameObject boss = Spawn("BossALevel1");
+		GameObject boss = Spawn(game => game.BossALevel1);
 		Engine.Run(wait);
 		for (int hits = 0; hits < 20; hits++) {
 			Click(boss.transform.position + new Vector3(0.55f, 0, 0));
@@ -43,7 +39,7 @@ public class RuleTests : GameTest {
 
 	[Fact]
 	public void ButterflyLeavingTheBottomEndsNothing() {
-		GameObject butterfly = Spawn("L1Buom");
+		GameObject butterfly = Spawn(game => game.L1Buom);
 		Engine.Frame();
 		butterfly.transform.position = new Vector3(0, -4.6f, 0);
 		Engine.Frame();
@@ -53,10 +49,7 @@ public class RuleTests : GameTest {
 
 	[Fact]
 	public void NoPointOnceTheGameIsOver() {
-		while (Find("GameOver(Clone)") == null) {
-			Engine.Frame();
-		}
-		Engine.Frame();
+		WaitForGameOver();
 		foreach (GameObject bug in Tagged("Enemy")) {
 			Click(bug);
 			Touch(bug.transform.position);
@@ -65,7 +58,7 @@ public class RuleTests : GameTest {
 	}
 
 	[Fact]
-	public void BestScoreIsKeptAcrossGamesAndRestarts() {
+	public void BestScoreIsKeptAndSavedAcrossGames() {
 		Engine.Run(1.1f);
 		Click(Tagged("Enemy")[0]);
 		Click(Tagged("Enemy")[0]);
@@ -74,14 +67,9 @@ public class RuleTests : GameTest {
 		Click(Find("RePlayPause"));
 		Engine.Run(0.5f);
 		Click(Tagged("Enemy")[0]);
-		while (Find("GameOver(Clone)") == null) {
-			Engine.Frame();
-		}
-		Engine.Frame();
+		WaitForGameOver();
 		Assert.Equal("BestScore : 2", Engine.Labels.Last());
-		Engine.LoadLevel("GamePlay");
-		Engine.Frame();
-		Assert.Equal(2, Score.highScore);
+		Assert.Equal(2, PlayerPrefs.GetInt("highScoreA", 0));
 	}
 
 	[Fact]

@@ -50,7 +50,7 @@ public class BoMenu : MonoBehaviour {
         Vector3 targetDir = gameObject.transform.position - beginPos;
 
         if (targetDir != Vector3.zero) {
-            float angle = transform.rotation.z + Mathf.Atan2(targetDir.y, targetDir.x) * Mathf.Rad2Deg + 90;
+            float angle = Mathf.Atan2(targetDir.y, targetDir.x) * Mathf.Rad2Deg + 90;
             transform.rotation = Quaternion.AngleAxis(angle, Vector3.forward);
         }
     }

@@ -41,7 +41,7 @@ public class BtnPause : MonoBehaviour {
 	}
 	void OnApplicationPause(bool pause)
 	{
-	   if(!VariableStatic.gameOver)
+	   if(pause&&!VariableStatic.gameOver)
 		{
 			if(Time.timeScale==VariableStatic.TimeScale)
 			{

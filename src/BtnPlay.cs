@@ -31,7 +31,6 @@ public class BtnPlay : BtnParent {
 			bannerView.Hide();
 		    Application.LoadLevel("GamePlay");
 		}
-		Application.LoadLevel("GamePlay");
 	}
 	private void RequestBanner()
     {

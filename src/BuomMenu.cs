@@ -67,7 +67,7 @@ public class BuomMenu : MonoBehaviour {
 		var rotation 	=	gameObject.transform.position-beginPos;
 		if(rotation != Vector3.zero)
 		{
-			float angle		=	transform.rotation.z+Mathf.Atan2(rotation.y, rotation.x)*Mathf.Rad2Deg+90;
+			float angle		=	Mathf.Atan2(rotation.y, rotation.x)*Mathf.Rad2Deg+90;
 			transform.rotation=Quaternion.AngleAxis(angle, Vector3.forward);
 		}
 	}

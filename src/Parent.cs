@@ -16,7 +16,7 @@ public class Parent : MonoBehaviour {
 		this.gameObject.AddComponent<BoxCollider2D>();
 		bound=gameObject.GetComponent<SpriteRenderer>().sprite.bounds;;
 		blood=1;
-	   GameOver=Resources.Load("Prefab/GameOver") as GameObject;
+	   GameOver=Resources.Load("Prefabs/GameOver") as GameObject;
 	}
 	
 	protected void Update () {
@@ -31,7 +31,7 @@ public class Parent : MonoBehaviour {
 		var rotation 	=	gameObject.transform.position-beginPos;
 		if(rotation != Vector3.zero)
 		{
-			float angle		=	transform.rotation.z+Mathf.Atan2(rotation.y, rotation.x)*Mathf.Rad2Deg+90;
+			float angle		=	Mathf.Atan2(rotation.y, rotation.x)*Mathf.Rad2Deg+90;
 			transform.rotation=Quaternion.AngleAxis(angle, Vector3.forward);
 		}
 	}
@@ -128,8 +128,8 @@ public class Parent : MonoBehaviour {
 				Vector3 pos2 = pos-new Vector3(0.01f,0.01f,0);
 				if(Physics2D.Linecast(pos,pos2))
 				{
+					HitEnemy();
 				}
-				HitEnemy();
 				
 			}
 		}

@@ -49,7 +49,7 @@ public class ParentSecond : MonoBehaviour {
 	void AngleChange(){
 		Vector3 dir = gameObject.transform.position - beginPos;
 		if(dir != Vector3.zero){
-			float angle = transform.rotation.z + (Mathf.Atan2 (dir.y, dir.x) * Mathf.Rad2Deg) + 90;
+			float angle = (Mathf.Atan2 (dir.y, dir.x) * Mathf.Rad2Deg) + 90;
 			transform.rotation = Quaternion.AngleAxis(angle, Vector3.forward);
 		}
 	}

@@ -483,9 +483,9 @@ public class SceneGame : MonoBehaviour {
 			Instantiate(L4S9N1);
 			Instantiate(L4S9N2);
 			Instantiate(L4S9Bu1);
-			yield return new WaitForSeconds(L4S5TimeMid);
+			yield return new WaitForSeconds(L4S9TimeMid);
 		}
-		yield return new WaitForSeconds(L4S5Time);
+		yield return new WaitForSeconds(L4S9Time);
 
 		yield return new WaitForSeconds(8.0f);
 		L4S1Cp=true;

@@ -3,7 +3,7 @@ using UnityEngine;
 public class TimeBoss : MonoBehaviour {
 	private Sprite[] ArraySpr;
 	private SpriteRenderer SprRend;
-	private int frame = 1;
+	private int frame = 0;
 
 	private bool flagAnimation = true;
 	private float timeMidAnimation = 0;

@@ -147,6 +147,7 @@ public class GamePlayTests : GameTest {
 
 	[Fact]
 	public void PauseByClickEscapeOrBackgroundAndEscapeAtGameOverGoesToMenu() {
+		Assert.Null(Find("ParentPause(Clone)")); // the player sends OnApplicationPause(false) as each object starts
 		Engine.Run(59 * Engine.FrameStep); // the click pauses in the frame that the second bug appears
 		foreach (System.Action pause in new System.Action[] { () => Click(Find("BtnPause")), Escape, () => { Engine.Background(); Engine.Frame(); } }) {
 			pause();

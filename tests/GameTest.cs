@@ -14,6 +14,8 @@ public abstract class GameTest : IDisposable {
 	protected GameTest() {
 		File.Delete(Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.txt"));
 		BtnHelp.flagHelp = false;
+		VariableStatic.TimeScale = 1;
+		VariableStatic.gameOver = false;
 		Console.SetOut(output);
 		Scenes.Register();
 		Engine.LoadLevel("Menu");

@@ -25,6 +25,9 @@ public class MenuTests : GameTest {
 	public void HelpOpensClosesAndEscapeClosesItOrQuits() {
 		Click(Find("BtnHelp"));
 		Assert.NotNull(Find("Help(Clone)"));
+		Click(Find("BtnPlay"));
+		Assert.Equal("Menu", Engine.Scene);
+		Assert.DoesNotContain("[ad] banner hidden", output.ToString());
 		Click(Find("BtnHelp"));
 		Engine.Frame();
 		Assert.Null(Find("Help(Clone)"));

@@ -1,7 +1,8 @@
 /*
  * Stand-in for the Unity engine's player (no Unity name, not Unity's code): the part of the player
  * app that registers scenes and prefabs, loads a scene, runs frames at 60 a second, queues input
- * for the next frame and sends the scripts their messages by name. The host reads the scene's
+ * for the next frame and sends the scripts their messages by name (OnApplicationPause(false) after
+ * Awake, as the player does when an object starts). The host reads the scene's
  * objects and the labels drawn in the last frame from here.
  */
 using System;
@@ -126,6 +127,7 @@ namespace UnityEngine {
 			order.Add(component);
 			if (component is MonoBehaviour script) {
 				Send(script, "Awake");
+				Send(script, "OnApplicationPause", false);
 				toStart.Enqueue(script);
 			}
 		}

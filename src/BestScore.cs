@@ -21,7 +21,7 @@ public class BestScore : MonoBehaviour {
 				float xScale = Screen.width / 480f;
 				float yScale = Screen.height / 800f;
 				GUI.matrix = Matrix4x4.TRS (new Vector3 (0f, 0f, 0f), Quaternion.identity, new Vector3 (xScale, yScale, 1.0f));
-		GUI.Label (new Rect (140,280,258,89), ""+"BestScore : "+Score.highScore,gui);
+		GUI.Label (new Rect (140,280,258,89), "BestScore : "+Score.highScore,gui);
 
 	}
 	/// <summary>

@@ -18,7 +18,7 @@ public class BtnPause : MonoBehaviour {
 			{
 			   Time.timeScale=0;
 			   GetComponent<SpriteRenderer>().enabled=false;
-			   Instantiate((UnityEngine.Object)pauseParent);
+			   Instantiate(pauseParent);
 			}
 			
 		}
@@ -30,7 +30,7 @@ public class BtnPause : MonoBehaviour {
 			    {
 			       Time.timeScale=0;
 				   GetComponent<SpriteRenderer>().enabled=false;
-				   Instantiate((UnityEngine.Object)pauseParent);
+				   Instantiate(pauseParent);
 			    }
 			}
 			else
@@ -47,7 +47,7 @@ public class BtnPause : MonoBehaviour {
 			{
 			  Time.timeScale=0;
 			  GetComponent<SpriteRenderer>().enabled=false;
-			  Instantiate((UnityEngine.Object)pauseParent);
+			  Instantiate(pauseParent);
 			}
 		}
 	}

@@ -26,7 +26,7 @@ public class BuomMenu1 : BuomMenu {
 	private IEnumerator WaitBuomMenu()
 	{
 		yield return new WaitForSeconds(4f);
-		Instantiate((UnityEngine.Object)BuomMenu, BtnPlay.transform.position,Quaternion.identity);
+		Instantiate(BuomMenu, BtnPlay.transform.position,Quaternion.identity);
 		Destroy(this.gameObject);
 	}
 	

@@ -14,7 +14,7 @@ public class Parent : MonoBehaviour {
 		beginPos= transform.position;
         Blood=Resources.Load("Prefabs/Blood") as GameObject;
 		this.gameObject.AddComponent<BoxCollider2D>();
-		bound=gameObject.GetComponent<SpriteRenderer>().sprite.bounds;;
+		bound=gameObject.GetComponent<SpriteRenderer>().sprite.bounds;
 		blood=1;
 	   GameOver=Resources.Load("Prefabs/GameOver") as GameObject;
 	}
@@ -124,7 +124,6 @@ public class Parent : MonoBehaviour {
 				
 				Vector3 pos=Camera.main.ScreenToWorldPoint(Input.GetTouch(i).position);
 				pos.z=0;			
-				Vector2 posV2 =new Vector2(pos.x,pos.y);
 				Vector3 pos2 = pos-new Vector3(0.01f,0.01f,0);
 				if(Physics2D.Linecast(pos,pos2))
 				{
@@ -167,7 +166,7 @@ public class Parent : MonoBehaviour {
 				{
 					VariableStatic.gameOver=true;
 					
-					Instantiate((UnityEngine.Object)GameOver);
+					Instantiate(GameOver);
 				}
 			}
 			Destroy(this.gameObject);

@@ -46,7 +46,7 @@ public class Score : MonoBehaviour {
 		float heightScreen = Screen.height / 800.0f;
 		GUI.matrix = Matrix4x4.TRS (new Vector3 (0, 0, 0), Quaternion.identity, new Vector3 (widthScreen, heightScreen, 1f));
 
-		GUI.Label(new Rect(10,15,258,89), string.Empty+score, this.gui);
+		GUI.Label(new Rect(10,15,258,89), ""+score, this.gui);
 		GUI.Label(new Rect(165,15,258,89), "Time: "+timeSecondGame, this.gui);
 
 	}

@@ -20,7 +20,7 @@ public class ScoreGameOver: MonoBehaviour {
 				float xScale = Screen.width / 480f;
 				float yScale = Screen.height / 800f;
 				GUI.matrix = Matrix4x4.TRS (new Vector3 (0f, 0f, 0f), Quaternion.identity, new Vector3 (xScale,yScale, 1.0f));
-				GUI.Label (new Rect (140, 320, 258, 89), "" + "Score : " + Score.score, gui);
-				GUI.Label (new Rect (140, 360, 258, 89), "" + "Time : " + Score.timeSecondGame, gui);
+				GUI.Label (new Rect (140, 320, 258, 89), "Score : " + Score.score, gui);
+				GUI.Label (new Rect (140, 360, 258, 89), "Time : " + Score.timeSecondGame, gui);
 		}
 }

@@ -25,13 +25,13 @@ public class Blood : MonoBehaviour {
 	}
 	
 	void Update () {
-		aniamtionEnemy ();
+		animationSprite ();
 	}
 	/// <summary>
 	/// The first frame shows on the first Update because flagAnimation starts true. After that a
 	/// frame advances each time more than 0.1 s builds up, and the last frame stays on screen.
 	/// </summary>
-	private void aniamtionEnemy()
+	private void animationSprite()
 	{
 		
 		if (frame <= ArraySpr.Length-1) {

@@ -3,7 +3,7 @@ using System.Collections;
 
 public class BoMenu : MonoBehaviour {
     protected Vector3 beginPos;
-    protected bool waitRote = true;
+    protected bool waitRotate = true;
     protected Sprite[] ArraySpr;
     protected SpriteRenderer SprRend;
     private int frame = 0;
@@ -30,10 +30,10 @@ public class BoMenu : MonoBehaviour {
 
     // Update is called once per frame
     void Update() {
-        if (waitRote) {
-            StartCoroutine(WaitRote());
+        if (waitRotate) {
+            StartCoroutine(WaitRotate());
         }
-        aniamtionEnemy();
+        animationSprite();
     }
 
     protected virtual void initSprite() {
@@ -89,15 +89,15 @@ public class BoMenu : MonoBehaviour {
         iTween.MoveTo(gameObject, iTween.Hash("path", path, "time", 15, "easetype", type));
     }
 
-    protected IEnumerator WaitRote() {
+    protected IEnumerator WaitRotate() {
         beginPos = transform.position;
-        waitRote = false;
+        waitRotate = false;
         yield return new WaitForSeconds(Time.deltaTime);
         this.AngleChange();
-        waitRote = true;
+        waitRotate = true;
     }
 
-    private void aniamtionEnemy() {
+    private void animationSprite() {
         timeMidAnimation += Time.deltaTime;
         if (timeMidAnimation > timMidAnimationK) {
             timeMidAnimation = 0;

@@ -58,8 +58,8 @@ public class BossA : ParentSecond {
 		float tempPos3Y = Random.RandomRange(1.5f, 2.2f);
 		float tempPos4X = Random.RandomRange(-2.5f, -2f);
 
-		int randBuom = Random.Range(0,2);
-		if(randBuom==0){
+		int randWay = Random.Range(0,2);
+		if(randWay==0){
 			Vector3[] path = 
 			{new Vector3(tempPos1X, 4.5f,0f),
 				new Vector3(tempPos1Y, tempPos2X, 0f),
@@ -116,14 +116,14 @@ public class BossA : ParentSecond {
 			addTimeBoss(timeBossBonus);
 			if(SceneGame.LEVEL == 1){
 				SceneGame.LEVEL1 = 0;
-				SceneGame.endLEVEl1 = true;
+				SceneGame.endLEVEL1 = true;
 			}
 			if(SceneGame.LEVEL == 2){
 				SceneGame.LEVEL1 = 0;
-				SceneGame.endLEVEl2 = true;
+				SceneGame.endLEVEL2 = true;
 			}
 			if(SceneGame.LEVEL == 3){
-				SceneGame.endLEVEl3 = true;
+				SceneGame.endLEVEL3 = true;
 			}
 			SceneGame.BONUS ++;
 		}

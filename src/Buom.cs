@@ -8,17 +8,17 @@ public class Buom : ParentSecondBuom {
 			if(SceneGame.BONUS ==  2){
 				init2(-2.0f, 2.0f, 2.0f);
 			}else{
-				float timeBomb2 = 10;
+				float fallTime = 10;
 				if(SceneGame.LEVEL1 == 0){
-					init2(-2.0f, 2.0f, timeBomb2 );
+					init2(-2.0f, 2.0f, fallTime );
 				}else if(SceneGame.LEVEL1 == 1){
-					init2(-2.0f, 2.0f, timeBomb2-0.2f );
+					init2(-2.0f, 2.0f, fallTime-0.2f );
 				}else if(SceneGame.LEVEL1 == 2){
-					init2(-2.0f, 2.0f, timeBomb2-0.4f );
+					init2(-2.0f, 2.0f, fallTime-0.4f );
 				}else if(SceneGame.LEVEL1 == 3){
-					init2(-2.0f, 2.0f, timeBomb2-0.7f );
+					init2(-2.0f, 2.0f, fallTime-0.7f );
 				}else if(SceneGame.LEVEL1 == 4){
-					init2(-2.0f, 2.0f, timeBomb2-1f );
+					init2(-2.0f, 2.0f, fallTime-1f );
 				}
 			}
 		}
@@ -42,8 +42,8 @@ public class Buom : ParentSecondBuom {
 		float tempPos2Y = Random.RandomRange(1.5f, 2.5f);
 		float tempPos3X = Random.RandomRange(-2.5f, -1.5f);
 		
-		int randBuom = Random.Range(0,2);
-		if(randBuom==0){
+		int randWay = Random.Range(0,2);
+		if(randWay==0){
 			Vector3[] path = 
 			{new Vector3(tempPos1X, 4.5f,0f),
 				new Vector3(tempPos1Y, tempPos2Y, 0f),
@@ -76,8 +76,8 @@ public class Buom : ParentSecondBuom {
 		float tempPos2Y = Random.RandomRange(1.5f, 2.5f);
 		float tempPos3X = Random.RandomRange(-2.5f, -1.5f);
 		
-		int randBuom = Random.Range(0,2);
-		if(randBuom==0){
+		int randWay = Random.Range(0,2);
+		if(randWay==0){
 			Vector3[] path = 
 			{new Vector3(tempPos1X, 4.5f,0f),
 				new Vector3(tempPos1Y, tempPos2Y, 0f),

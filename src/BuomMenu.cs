@@ -7,7 +7,7 @@ public class BuomMenu : MonoBehaviour {
 	protected SpriteRenderer SprRend;
 	private int frame;
 	private float timeMidAnimation;
-	protected bool waitRote=true;
+	protected bool waitRotate=true;
 	private bool flagAnimation=true;
     protected float timMidAnimationK=0.05f;
 	
@@ -20,11 +20,11 @@ public class BuomMenu : MonoBehaviour {
 	   initSprite();
 	}
 	protected void Update () {
-		aniamtionEnemy();
-		if(waitRote)
-		StartCoroutine(WaitRote());
+		animationSprite();
+		if(waitRotate)
+		StartCoroutine(WaitRotate());
 	}
-	private void aniamtionEnemy()
+	private void animationSprite()
 	{
 		timeMidAnimation+=Time.deltaTime;
 		if(timeMidAnimation>timMidAnimationK)
@@ -53,13 +53,13 @@ public class BuomMenu : MonoBehaviour {
 			ArraySpr[i]=Resources.Load<Sprite>("Image/GamePlay/Buom/Buom"+rand+"/Buom"+rand+"-"+i);
 		}
 	}
-	protected IEnumerator WaitRote()
+	protected IEnumerator WaitRotate()
 	{
 		beginPos= transform.position;
-		waitRote=false;
+		waitRotate=false;
 		yield return new WaitForSeconds(Time.deltaTime);
 		AngleChange();
-		waitRote=true;
+		waitRotate=true;
 	}
 	
 	private void AngleChange()

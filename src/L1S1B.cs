@@ -8,34 +8,34 @@ public class L1S1B : ParentSecond {
             if (SceneGame.BONUS == 1) {
                 init1(-2f, 2f, 2.5f);
             } else {
-                float randTime = 11;
+                float fallTime = 11;
                 if (SceneGame.LEVEL1 == 0) {
-                    init1(-0.2f, 0.2f, randTime);
+                    init1(-0.2f, 0.2f, fallTime);
                 } else if (SceneGame.LEVEL1 == 1) {
-                    init1(-2f, 2f, randTime - 0.2f);
+                    init1(-2f, 2f, fallTime - 0.2f);
                 } else if (SceneGame.LEVEL1 == 2) {
-                    init1(-2f, 2f, randTime - 0.4f);
+                    init1(-2f, 2f, fallTime - 0.4f);
                 } else if (SceneGame.LEVEL1 == 3) {
-                    init1(-2f, 2f, randTime - 0.7f);
+                    init1(-2f, 2f, fallTime - 0.7f);
                 } else if (SceneGame.LEVEL1 == 4) {
-                    init1(-2f, 2f, randTime - 1.0f);
+                    init1(-2f, 2f, fallTime - 1.0f);
                 }
             }
         } else if (SceneGame.LEVEL == 2) {
             if (SceneGame.BONUS == 2) {
                 init2(-2f, 2f, 2f);
             } else {
-                float randTime = 10;
+                float fallTime = 10;
                 if (SceneGame.LEVEL1 == 0) {
-                    init2(-2f, 2f, randTime);
+                    init2(-2f, 2f, fallTime);
                 } else if (SceneGame.LEVEL1 == 1) {
-                    init2(-2f, 2f, randTime - 0.2f);
+                    init2(-2f, 2f, fallTime - 0.2f);
                 } else if (SceneGame.LEVEL1 == 2) {
-                    init2(-2f, 2f, randTime - 0.4f);
+                    init2(-2f, 2f, fallTime - 0.4f);
                 } else if (SceneGame.LEVEL1 == 3) {
-                    init2(-2f, 2f, randTime - 0.7f);
+                    init2(-2f, 2f, fallTime - 0.7f);
                 } else if (SceneGame.LEVEL1 == 4) {
-                    init2(-2f, 2f, randTime - 1.0f);
+                    init2(-2f, 2f, fallTime - 1.0f);
                 }
             }
         } else if (SceneGame.BONUS == 3) {

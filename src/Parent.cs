@@ -5,7 +5,7 @@ public class Parent : MonoBehaviour {
     protected Bounds bound;
 	protected Vector3 beginPos;
 	protected GameObject Blood;
-	protected bool waitRote=true;
+	protected bool waitRotate=true;
 	private GameObject GameOver;
 	protected int blood=1;
 	
@@ -20,9 +20,9 @@ public class Parent : MonoBehaviour {
 	}
 	
 	protected void Update () {
-		DestroyGameOject();
-	   if(waitRote)
-		   StartCoroutine(WaitRote());
+		DestroyGameObject();
+	   if(waitRotate)
+		   StartCoroutine(WaitRotate());
 		touchColider2D();
 	}
 	
@@ -156,7 +156,7 @@ public class Parent : MonoBehaviour {
 		if(blood==0)
 		Destroy(this.gameObject);
 	}
-	protected void DestroyGameOject()
+	protected void DestroyGameObject()
 	{
 		if(transform.position.y<-4.5f)
 		{
@@ -173,13 +173,13 @@ public class Parent : MonoBehaviour {
 		}
 			
 	}
-	protected IEnumerator WaitRote()
+	protected IEnumerator WaitRotate()
 	{
 		beginPos= transform.position;
-		waitRote=false;
+		waitRotate=false;
 		yield return new WaitForSeconds(Time.deltaTime);
 		AngleChange();
-		waitRote=true;
+		waitRotate=true;
 	}
 	
 	public bool PositionInRec(Vector2 pos)

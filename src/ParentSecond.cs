@@ -5,7 +5,7 @@ public class ParentSecond : MonoBehaviour {
 	private GameObject soundKill1, soundKill2;
 	protected GameObject EnemyDie;
 	protected Vector3 beginPos;
-	protected bool waitRote = true;
+	protected bool waitRotate = true;
 	protected Bounds bound;
 	protected Sprite[] ArraySpr;
 	protected SpriteRenderer SprRend;
@@ -38,12 +38,12 @@ public class ParentSecond : MonoBehaviour {
 	
 	// Update is called once per frame
 	protected void Update () {
-		DestroyGameOject();
-		if(waitRote){
-			StartCoroutine(WaitRote());
+		DestroyGameObject();
+		if(waitRotate){
+			StartCoroutine(WaitRotate());
 		}
 		touchColider2D();
-		aniamtionEnemy();
+		animationSprite();
 	}
 
 	void AngleChange(){
@@ -119,7 +119,7 @@ public class ParentSecond : MonoBehaviour {
 			}
 		}
 	}
-	virtual protected void DestroyGameOject(){
+	virtual protected void DestroyGameObject(){
 		if(transform.position.y < -4.5f){
 			if(SceneGame.BONUSLive == false && VariableStatic.gameOver == false){
 				VariableStatic.gameOver = true;
@@ -131,14 +131,14 @@ public class ParentSecond : MonoBehaviour {
 		}
 	}
 
-	protected IEnumerator WaitRote(){
+	protected IEnumerator WaitRotate(){
 		beginPos = transform.position;
-		waitRote = false;
+		waitRotate = false;
 		yield return new WaitForSeconds(Time.deltaTime);
 		AngleChange();
-		waitRote = true;
+		waitRotate = true;
 	}
-	void aniamtionEnemy(){
+	void animationSprite(){
 		timeMidAnimation += Time.deltaTime;
 		if(timeMidAnimation > timMidAnimationK ){
 			timeMidAnimation = 0;

@@ -22,7 +22,7 @@ public class ParentSecondBuom : ParentSecond {
 		SprRend.sortingLayerName = "Player";
 		
 	}
-	override protected void DestroyGameOject(){
+	override protected void DestroyGameObject(){
 		if(transform.position.y < -4.5f ){
 			Destroy(gameObject);
 		}

@@ -10,9 +10,9 @@ public class SceneGame : MonoBehaviour {
 	public static int BONUS = 0;
 
 	public static bool BONUSLive = false;
-	public static bool endLEVEl1 = false;
-	public static bool endLEVEl2 = false;
-	public static bool endLEVEl3=false;
+	public static bool endLEVEL1 = false;
+	public static bool endLEVEL2 = false;
+	public static bool endLEVEL3=false;
 
 	public GameObject L1S1B1;
 	public GameObject L1S1B2;
@@ -134,9 +134,9 @@ public class SceneGame : MonoBehaviour {
 		BONUS=0;
 		BONUSLive = false;
 
-		endLEVEl1 = false;
-		endLEVEl2 = false;
-		endLEVEl3=false;
+		endLEVEL1 = false;
+		endLEVEL2 = false;
+		endLEVEL3=false;
 		
 		if (LEVEL == 1) {
 
@@ -159,8 +159,8 @@ public class SceneGame : MonoBehaviour {
 
 	void Update () {
 		if(!VariableStatic.gameOver){
-			if(endLEVEl1){
-				endLEVEl1=false;
+			if(endLEVEL1){
+				endLEVEL1=false;
 				StartCoroutine(WaitBonus1());			
 			}
 			if(flagBonus1Cp && LEVEL==2){
@@ -168,8 +168,8 @@ public class SceneGame : MonoBehaviour {
 				StartCoroutine(WaitL1S1B1());
 			}
 			
-			if(endLEVEl2){
-				endLEVEl2=false;
+			if(endLEVEL2){
+				endLEVEL2=false;
 				StartCoroutine(WaitBonus1());			
 			}
 			if(flagBonus1Cp && LEVEL==3){
@@ -204,8 +204,8 @@ public class SceneGame : MonoBehaviour {
 				Instantiate(BossALevel1);
 			}
 			
-			if(endLEVEl3){
-				endLEVEl3=false;
+			if(endLEVEL3){
+				endLEVEL3=false;
 				StartCoroutine(WaitBonus3());			
 			}
 			if(flagBonus3Cp){

@@ -21,7 +21,7 @@ public class TimeBoss : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		aniamtionEnemy();
+		animationSprite();
 	}
 	void initSprite(){
 		Sprite[] tempArraySpr = Resources.LoadAll<Sprite>("Image/GamePlay/TimeProcessing");
@@ -32,7 +32,7 @@ public class TimeBoss : MonoBehaviour {
 		timMidAnimationK = timeSecondDestroy/ArraySpr.Length;
 		Destroy(gameObject, timeSecondDestroy);
 	}
-	void aniamtionEnemy(){
+	void animationSprite(){
 		timeMidAnimation += Time.deltaTime;
 		if(timeMidAnimation > timMidAnimationK ){
 			timeMidAnimation = 0;
